@@ -168,12 +168,16 @@ namespace CA19303D11
 
         private void 是ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            是ToolStripMenuItem.Checked = true;
+            否ToolStripMenuItem.Checked = false;
             // 1 and 0 are the only values sent to setupWarningEN from this form.
             mainForm.setupWarningEN(1);
         }
 
         private void 否ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            是ToolStripMenuItem.Checked = false;
+            否ToolStripMenuItem.Checked = true;
             mainForm.setupWarningEN(0);
         }
 
@@ -203,9 +207,23 @@ namespace CA19303D11
         }
         private void 内容CToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            //每项设置一行：在哪里，设置什么
+            bool cn = mainForm.programPower.language == GarviNia.Language.简体中文;
+            string menu = 设置ToolStripMenuItem.Text + " → ";
+            string combo = cn ? "（或下拉框）：" : " (or its combo box): ";
+            MessageBox.Show(
+                menu + 语言ToolStripMenuItem.Text + combo + englishToolStripMenuItem.Text + " / " + 简体中文ToolStripMenuItem.Text
+                    + (cn ? "，下次启动时沿用" : ", kept for the next start") + "\n"
+                + menu + 输出方式ToolStripMenuItem.Text + combo + 标准输出ToolStripMenuItem.Text + " / " + 串联输出ToolStripMenuItem.Text
+                    + " / " + 并联输出ToolStripMenuItem.Text + " / " + 跟踪输出ToolStripMenuItem.Text + "\n"
+                + menu + 过流设置ToolStripMenuItem.Text + combo + 恒流输出ToolStripMenuItem.Text + " / " + 过流关断ToolStripMenuItem.Text + "\n"
+                + menu + 报警设置ToolStripMenuItem.Text + (cn ? "：" : ": ") + 是ToolStripMenuItem.Text + " / " + 否ToolStripMenuItem.Text,
+                内容CToolStripMenuItem.Text.Replace("&", ""));
         }
         private void 关于AToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            MessageBox.Show(this.Text + "\n" + mainForm.programPower.model + " " + mainForm.programPower.software,
+                关于AToolStripMenuItem.Text.Replace("&", ""));
         }
         #endregion
 
@@ -335,6 +353,10 @@ namespace CA19303D11
                 过流设置ToolStripMenuItem.Text = "过流设置";
                 恒流输出ToolStripMenuItem.Text = "恒流输出";
                 过流关断ToolStripMenuItem.Text = "过流关断";
+
+                报警设置ToolStripMenuItem.Text = "报警设置";
+                是ToolStripMenuItem.Text = "是";
+                否ToolStripMenuItem.Text = "否";
                                 
                 帮助HToolStripMenuItem.Text = "帮助(&H)";
                 内容CToolStripMenuItem.Text = "内容(&C)";
@@ -385,6 +407,10 @@ namespace CA19303D11
                 过流设置ToolStripMenuItem.Text = "Over Current Setup";
                 恒流输出ToolStripMenuItem.Text = "Steady Output";
                 过流关断ToolStripMenuItem.Text = "Over Current Close";
+
+                报警设置ToolStripMenuItem.Text = "Warning Setup";
+                是ToolStripMenuItem.Text = "Yes";
+                否ToolStripMenuItem.Text = "No";
 
                 帮助HToolStripMenuItem.Text = "Help(&H)";
                 内容CToolStripMenuItem.Text = "Content(&C)";
@@ -469,6 +495,9 @@ namespace CA19303D11
             this.过流设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.恒流输出ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.过流关断ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.报警设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.是ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.否ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助HToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.内容CToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
@@ -534,7 +563,8 @@ namespace CA19303D11
             this.设置ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.语言ToolStripMenuItem,
             this.输出方式ToolStripMenuItem,
-            this.过流设置ToolStripMenuItem});
+            this.过流设置ToolStripMenuItem,
+            this.报警设置ToolStripMenuItem});
             this.设置ToolStripMenuItem.Name = "设置ToolStripMenuItem";
             this.设置ToolStripMenuItem.Size = new System.Drawing.Size(43, 20);
             this.设置ToolStripMenuItem.Text = "设置";
@@ -629,6 +659,31 @@ namespace CA19303D11
             this.过流关断ToolStripMenuItem.Size = new System.Drawing.Size(122, 22);
             this.过流关断ToolStripMenuItem.Text = "过流关断";
             this.过流关断ToolStripMenuItem.Click += new System.EventHandler(this.过流关断ToolStripMenuItem_Click);
+            // 
+            // 报警设置ToolStripMenuItem
+            // 
+            this.报警设置ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.是ToolStripMenuItem,
+            this.否ToolStripMenuItem});
+            this.报警设置ToolStripMenuItem.Name = "报警设置ToolStripMenuItem";
+            this.报警设置ToolStripMenuItem.Size = new System.Drawing.Size(122, 22);
+            this.报警设置ToolStripMenuItem.Text = "报警设置";
+            // 
+            // 是ToolStripMenuItem
+            // 
+            this.是ToolStripMenuItem.Name = "是ToolStripMenuItem";
+            this.是ToolStripMenuItem.Size = new System.Drawing.Size(122, 22);
+            this.是ToolStripMenuItem.Text = "是";
+            this.是ToolStripMenuItem.Click += new System.EventHandler(this.是ToolStripMenuItem_Click);
+            // 
+            // 否ToolStripMenuItem
+            // 
+            this.否ToolStripMenuItem.Checked = true;
+            this.否ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.否ToolStripMenuItem.Name = "否ToolStripMenuItem";
+            this.否ToolStripMenuItem.Size = new System.Drawing.Size(122, 22);
+            this.否ToolStripMenuItem.Text = "否";
+            this.否ToolStripMenuItem.Click += new System.EventHandler(this.否ToolStripMenuItem_Click);
             // 
             // 帮助HToolStripMenuItem
             // 
@@ -799,6 +854,9 @@ namespace CA19303D11
         private ToolStripMenuItem 过流设置ToolStripMenuItem;
         private ToolStripMenuItem 恒流输出ToolStripMenuItem;
         private ToolStripMenuItem 过流关断ToolStripMenuItem;
+        private ToolStripMenuItem 报警设置ToolStripMenuItem;
+        private ToolStripMenuItem 是ToolStripMenuItem;
+        private ToolStripMenuItem 否ToolStripMenuItem;
         private ToolStripMenuItem 帮助HToolStripMenuItem;
         private ToolStripMenuItem 内容CToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator5;
