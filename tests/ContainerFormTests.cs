@@ -172,6 +172,7 @@ public class ContainerFormTests : IDisposable
             Application.DoEvents();
             Assert.Equal(FormWindowState.Maximized, m.programForm.WindowState);
             Assert.Equal(FormWindowState.Minimized, m.WindowState);
+            Assert.True(m.programForm.Bounds.Contains(c.Controls.OfType<MdiClient>().Single().ClientRectangle));
             tab.SelectedIndex = 0;
             Application.DoEvents();
             Assert.Equal(FormWindowState.Maximized, m.WindowState);

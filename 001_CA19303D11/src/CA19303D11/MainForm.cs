@@ -22,7 +22,8 @@ namespace CA19303D11
         private void MainForm_Load(object sender, EventArgs e)
         {
             programForm.Show();
-            // 与选中tab 0时一样，编程界面在designer中已最小化
+            // 与选中tab 0时一样
+            programForm.WindowState = FormWindowState.Minimized;
             this.WindowState = FormWindowState.Maximized;
         }
 

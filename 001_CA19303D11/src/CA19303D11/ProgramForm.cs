@@ -33,7 +33,6 @@ namespace CA19303D11
             this.ClientSize = new System.Drawing.Size(1028, 560);
             this.Name = "ProgramForm";
             this.Text = "编程界面";
-            this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
             this.ResumeLayout(false);
 
         }
