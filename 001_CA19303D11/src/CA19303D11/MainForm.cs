@@ -15,6 +15,7 @@ namespace CA19303D11
             InitializeComponent();
             programPower = new ProgramPower();
             programForm = new ProgramForm();
+            //编程界面先加入容器，启动时主界面才是活动的子窗体
             programForm.MdiParent = f;
             this.MdiParent = f;
         }
