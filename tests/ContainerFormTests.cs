@@ -73,7 +73,7 @@ public class ContainerFormTests : IDisposable
     }
 
     [Fact]
-    public void Language_RelabelsResetsAndIsStoredForNextStart()
+    public void Language_RelabelsKeepsSettingsAndIsStoredForNextStart()
     {
         Start();
         Find<ComboBox>(c, "outputModeComboBox").SelectedIndex = 2;
@@ -85,10 +85,11 @@ public class ContainerFormTests : IDisposable
         Assert.Equal("ProgramForm", m.programForm.Text);
         Assert.Equal("Setup", Item("设置ToolStripMenuItem").Text);
         Assert.Equal("ProgramForm", Find<TabControl>(c, "tab").TabPages[1].Text);
-        Assert.Equal(Join.zhengchang, m.programPower.joinMode);
-        Assert.Equal(0, m.programPower.overElectricity);
-        Assert.True(Item("标准输出ToolStripMenuItem").Checked);
-        Assert.True(Item("恒流输出ToolStripMenuItem").Checked);
+        Assert.Equal(Join.binglian, m.programPower.joinMode);
+        Assert.Equal(1, m.programPower.overElectricity);
+        Assert.Equal("Output Parallel", Find<ComboBox>(c, "outputModeComboBox").Text);
+        Assert.True(Item("并联输出ToolStripMenuItem").Checked);
+        Assert.True(Item("过流关断ToolStripMenuItem").Checked);
         Assert.Equal("English", File.ReadAllText(register));
 
         Start();

@@ -55,7 +55,7 @@ namespace CA19303D11
                 languageComboBox.SelectedIndex = 1;
                 disLanguage(GarviNia.Language.English);
             }
-            
+            f.Dispose();
 
             this.Enabled = true;
             base.Show();
@@ -319,14 +319,15 @@ namespace CA19303D11
         }
 
         /// <summary>
-        /// Relabels this form and mainForm, rebuilds both option lists and resets output mode and
-        /// over-current to index 0. A language switch therefore also sends standard mode and
-        /// constant current to mainForm through the change handlers.
+        /// Relabels this form and mainForm and rebuilds both option lists, keeping the chosen output
+        /// mode and over-current; at the first call nothing is chosen yet and index 0 is taken.
         /// </summary>
         public void disLanguage(GarviNia.Language L)
         {
             mainForm.disLanguage(L);
-            // Clearing the items drops the current selection, so the SelectedIndex = 0 assignments
+            int mode = Math.Max(outputModeComboBox.SelectedIndex, 0);
+            int over = Math.Max(overCurrentComboBox.SelectedIndex, 0);
+            // Clearing the items drops the current selection, so the SelectedIndex assignments
             // below always count as a change and reach the handlers.
             outputModeComboBox.Items.Clear();
             overCurrentComboBox.Items.Clear();
@@ -384,10 +385,10 @@ namespace CA19303D11
                 });
                 
 
-                //下拉选框第一选项默认选中;
+                //下拉选框保持原来的选项，启动时默认选中第一项;
                 languageComboBox.SelectedIndex = 0;
-                outputModeComboBox.SelectedIndex = 0;
-                overCurrentComboBox.SelectedIndex = 0;
+                outputModeComboBox.SelectedIndex = mode;
+                overCurrentComboBox.SelectedIndex = over;
             }
             else
             {
@@ -439,8 +440,8 @@ namespace CA19303D11
                 // further SelectedIndexChanged and disLanguage is not re-entered. The Chinese
                 // branch does the same with index 0.
                 languageComboBox.SelectedIndex = 1;
-                outputModeComboBox.SelectedIndex = 0;
-                overCurrentComboBox.SelectedIndex = 0;
+                outputModeComboBox.SelectedIndex = mode;
+                overCurrentComboBox.SelectedIndex = over;
             }
            
          }

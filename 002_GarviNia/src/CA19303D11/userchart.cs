@@ -129,6 +129,7 @@ namespace CA19303D11 {
 			Pen GreenPen=new Pen(Color.Blue,2); 
 			Pen GreenPen2=new Pen(Color.Green,2); 
 			Font drawfont=new Font("宋体", 9, System.Drawing.FontStyle.Regular);
+			Bitmap oldBmp=chartBmp;
 			chartBmp = new Bitmap(Width, Height);
 			Graphics g=Graphics.FromImage(chartBmp);
 			GrayPen.DashStyle=System.Drawing.Drawing2D.DashStyle.DashDot;
@@ -207,6 +208,10 @@ namespace CA19303D11 {
                     new Point((int)((this.chartBmp.Width - 60) / (fullWidth / scaleWidth)) * i + 40, this.chartBmp.Height - 35));
                 g.DrawString((i * scaleWidth).ToString(), drawfont, Brushes.White, new Point((int)((this.chartBmp.Width - 60) / (fullWidth / scaleWidth)) * i + 36, this.chartBmp.Height - 35));//横向坐标		
 			}
+			//释放画图用的资源和上一幅图，背景图仍在使用
+			g.Dispose();
+			GrayPen.Dispose(); RedPen.Dispose(); GreenPen.Dispose(); GreenPen2.Dispose(); drawfont.Dispose();
+			if(oldBmp!=null && oldBmp!=this.BackgroundImage) oldBmp.Dispose();
 		}
 
 		private void UserChart_SizeChanged(object sender, System.EventArgs e)
