@@ -30,7 +30,7 @@ namespace CA19303D11
             this.Hide();
             outputModeComboBox.UseWaitCursor = false;
             // The mode handler is attached here rather than in the designer, so later index
-            // changes, including the reset inside disLanguage, reach mainForm.setupJoinMode.
+            // changes, including the restore inside disLanguage, reach mainForm.setupJoinMode.
             outputModeComboBox.SelectedIndexChanged+=new EventHandler( outputModeComboBox_SelectedIndexChanged);
             outputModeComboBox.MouseLeave+=new EventHandler(ComboBox_MouseLeave);
             overCurrentComboBox.MouseLeave += new EventHandler(ComboBox_MouseLeave);
