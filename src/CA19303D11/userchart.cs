@@ -124,35 +124,35 @@ namespace CA19303D11 {
         /// <param name="x">输出量类型，0为都在一个图上，1为占用第一个窗口,2为占第二窗口，3为高压侧的第二窗口</param>
         public void plot(string str, int startPoint, float fullWidth, float scaleWidth, float fullHeight, float scaleHeight, int x)
 		{
-			Pen GrayPen=new Pen(Color.White,1) ;
+			Pen WhitePen=new Pen(Color.White,1) ;
 			Pen RedPen=new Pen(Color.Red,2); 
-			Pen GreenPen=new Pen(Color.Blue,2); 
-			Pen GreenPen2=new Pen(Color.Green,2); 
+			Pen BluePen=new Pen(Color.Blue,2); 
+			Pen GreenPen=new Pen(Color.Green,2); 
 			Font drawfont=new Font("宋体", 9, System.Drawing.FontStyle.Regular);
 			Bitmap oldBmp=chartBmp;
 			chartBmp = new Bitmap(Width, Height);
 			Graphics g=Graphics.FromImage(chartBmp);
-			GrayPen.DashStyle=System.Drawing.Drawing2D.DashStyle.DashDot;
+			WhitePen.DashStyle=System.Drawing.Drawing2D.DashStyle.DashDot;
 			g.Clear(Color.Black);
             g.DrawString(this.disVorI, drawfont, Brushes.White, new Point(5, 5));
 			this.pictureBox1.Image=chartBmp;
             g.DrawString("S", drawfont, Brushes.White, new Point(this.chartBmp.Width - 15, this.chartBmp.Height - 15));
 			this.pictureBox1.Image=chartBmp;			
             int yAxes = this.chartBmp.Height - 40;
-			string[] HerdList;
+			string[] SampleList;
 			double voltA=0,voltB=0,voltC=0,ovoltA=0,ovoltB=0,ovoltC=0;
 			// Any parse or index failure ends trace drawing silently; the grid and labels below
 			// are still drawn.
 			try
 			{
-				HerdList=str.Split('T');
-				for(int i=0;i<HerdList.Length;i++)	
+				SampleList=str.Split('T');
+				for(int i=0;i<SampleList.Length;i++)	
 				{
 					// The record is split on 'T' into samples. The part after 'O' is split on each
 					// character of disVorI, so disVorI acts both as the title and as the phase
 					// separator set. Each phase value is the last space-separated token of its
 					// piece.
-					string[] LevelPointList=HerdList[startPoint+1+i].Split('O')[1].Split(disVorI.ToCharArray());
+					string[] LevelPointList=SampleList[startPoint+1+i].Split('O')[1].Split(disVorI.ToCharArray());
 					// Modes 0 and 3 read three phases. Other modes read two values, with the
 					// second stored in voltC, so the blue B trace is skipped.
 					if(x==0 || x==3)//画高压侧数据，ABC三相
@@ -182,11 +182,11 @@ namespace CA19303D11 {
 					g.DrawLine(RedPen,new Point(x1,yAxes-(int)(ovoltA*yScale)),new Point(x1,yAxes-(int)(voltA*yScale)));//画垂直线
 	                if(x==0 || x==3)
 	                {	
-	                    g.DrawLine(GreenPen,new Point(x1,yAxes-(int)(voltB*yScale)),new Point(x2,yAxes-(int)(voltB*yScale)));//画比较线
-		                g.DrawLine(GreenPen,new Point(x1,yAxes-(int)(ovoltB*yScale)),new Point(x1,yAxes-(int)(voltB*yScale)));//画垂直线
+	                    g.DrawLine(BluePen,new Point(x1,yAxes-(int)(voltB*yScale)),new Point(x2,yAxes-(int)(voltB*yScale)));//画比较线
+		                g.DrawLine(BluePen,new Point(x1,yAxes-(int)(ovoltB*yScale)),new Point(x1,yAxes-(int)(voltB*yScale)));//画垂直线
 	                }
-					g.DrawLine(GreenPen2,	new Point(x1,yAxes-(int)(voltC*yScale)),new Point(x2,yAxes-(int)(voltC*yScale)));//画比较线
-					g.DrawLine(GreenPen2,	new Point(x1,yAxes-(int)(ovoltC*yScale)),new Point(x1,yAxes-(int)(voltC*yScale)));//画垂直线
+					g.DrawLine(GreenPen,	new Point(x1,yAxes-(int)(voltC*yScale)),new Point(x2,yAxes-(int)(voltC*yScale)));//画比较线
+					g.DrawLine(GreenPen,	new Point(x1,yAxes-(int)(ovoltC*yScale)),new Point(x1,yAxes-(int)(voltC*yScale)));//画垂直线
 	
 					ovoltA=voltA;
 					ovoltB=voltB;
@@ -198,19 +198,19 @@ namespace CA19303D11 {
 			{
 				// The tick spacing is truncated to whole pixels before multiplying. For example,
 				// 292/(80/20) gives 73 px.
-				g.DrawLine(GrayPen,new Point(35,yAxes-(int)((this.chartBmp.Height-60)/(fullHeight/scaleHeight))*i),
+				g.DrawLine(WhitePen,new Point(35,yAxes-(int)((this.chartBmp.Height-60)/(fullHeight/scaleHeight))*i),
 					new Point(this.chartBmp.Width-20,yAxes-(int)((this.chartBmp.Height-60)/(fullHeight/scaleHeight))*i));
 				g.DrawString((i*scaleHeight).ToString(), drawfont, Brushes.White, new Point(15,yAxes-5-(int)((this.chartBmp.Height-60)/(fullHeight/scaleHeight))*i));//纵向坐标
 			}
             for (int i = 0; i <= (int)(fullWidth / scaleWidth); i++)//画坐标
 			{
-                g.DrawLine(GrayPen, new Point((int)((this.chartBmp.Width - 60) / (fullWidth / scaleWidth)) * i + 40, 20),
+                g.DrawLine(WhitePen, new Point((int)((this.chartBmp.Width - 60) / (fullWidth / scaleWidth)) * i + 40, 20),
                     new Point((int)((this.chartBmp.Width - 60) / (fullWidth / scaleWidth)) * i + 40, this.chartBmp.Height - 35));
                 g.DrawString((i * scaleWidth).ToString(), drawfont, Brushes.White, new Point((int)((this.chartBmp.Width - 60) / (fullWidth / scaleWidth)) * i + 36, this.chartBmp.Height - 35));//横向坐标		
 			}
 			//释放画图用的资源和上一幅图，背景图仍在使用
 			g.Dispose();
-			GrayPen.Dispose(); RedPen.Dispose(); GreenPen.Dispose(); GreenPen2.Dispose(); drawfont.Dispose();
+			WhitePen.Dispose(); RedPen.Dispose(); BluePen.Dispose(); GreenPen.Dispose(); drawfont.Dispose();
 			if(oldBmp!=null && oldBmp!=this.BackgroundImage) oldBmp.Dispose();
 		}
 
