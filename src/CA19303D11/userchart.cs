@@ -121,8 +121,8 @@ namespace CA19303D11 {
 		/// <param name="scaleWidth">坐标刻度</param>
 		/// <param name="fullHeight">满量程（高度）坐标值</param>
 		/// <param name="scaleHeight">坐标刻度</param>
-        /// <param name="x">输出量类型，0为都在一个图上，1为占用第一个窗口,2为占第二窗口，3为高压侧的第二窗口</param>
-        public void plot(string str, int startPoint, float fullWidth, float scaleWidth, float fullHeight, float scaleHeight, int x)
+        /// <param name="outputType">输出量类型，0为都在一个图上，1为占用第一个窗口,2为占第二窗口，3为高压侧的第二窗口</param>
+        public void plot(string str, int startPoint, float fullWidth, float scaleWidth, float fullHeight, float scaleHeight, int outputType)
 		{
 			Pen WhitePen=new Pen(Color.White,1) ;
 			Pen RedPen=new Pen(Color.Red,2); 
@@ -155,7 +155,7 @@ namespace CA19303D11 {
 					string[] LevelPointList=SampleList[startPoint+1+i].Split('O')[1].Split(disVorI.ToCharArray());
 					// Modes 0 and 3 read three phases. Other modes read two values, with the
 					// second stored in voltC, so the blue B trace is skipped.
-					if(x==0 || x==3)//画高压侧数据，ABC三相
+					if(outputType==0 || outputType==3)//画高压侧数据，ABC三相
 					{	
 						voltA=Convert.ToDouble(LevelPointList[0].Split(' ')[LevelPointList[0].Split(' ').Length-1]);
 						voltB=Convert.ToDouble(LevelPointList[1].Split(' ')[LevelPointList[1].Split(' ').Length-1]);
@@ -180,7 +180,7 @@ namespace CA19303D11 {
 					// step line. The previous values start at 0, so the first step rises from the
 					// baseline.
 					g.DrawLine(RedPen,new Point(x1,yAxes-(int)(ovoltA*yScale)),new Point(x1,yAxes-(int)(voltA*yScale)));//画垂直线
-	                if(x==0 || x==3)
+	                if(outputType==0 || outputType==3)
 	                {	
 	                    g.DrawLine(BluePen,new Point(x1,yAxes-(int)(voltB*yScale)),new Point(x2,yAxes-(int)(voltB*yScale)));//画比较线
 		                g.DrawLine(BluePen,new Point(x1,yAxes-(int)(ovoltB*yScale)),new Point(x1,yAxes-(int)(voltB*yScale)));//画垂直线
