@@ -32,23 +32,23 @@ namespace GarviNia
         /// Output readings use fixed limits of 32 V and 3 A; the given voltage and current are
         /// stored without checking them.
         /// </summary>
-        public powerValue(float x,float y)
+        public powerValue(float voltage,float current)
         {
             maxi = 3.0f;
             maxv = 32.0f;
-            v = x;
-            i = y;
+            v = voltage;
+            i = current;
         }
         /// <summary>
         /// Order is maximums first, then present values, and the present values bypass the limit
         /// check.
         /// </summary>
-        public powerValue(float x1,float y1,float x2,float y2)
+        public powerValue(float maxVoltage,float maxCurrent,float voltage,float current)
         {
-            maxv = x1;
-            maxi = y1;
-            v = x2;
-            i = y2;
+            maxv = maxVoltage;
+            maxi = maxCurrent;
+            v = voltage;
+            i = current;
         }
 
     };
